@@ -57,14 +57,14 @@ public partial class Direction : MonoBehaviour
 			}
 			wheelTempAngle = wheelTempAngle2;
 		} else {
-			foreach (Touch touch2 in Input.touches) {
-				if (touch2.phase == TouchPhase.Began) {
+			foreach (Touch touch in Input.touches) {
+				if (touch.phase == TouchPhase.Began) {
 					// GUI rects measure y from the top but touches measure it from the bottom, so
 					// y is flipped before the hit test.
-					if (wheelPosition.Contains (new Vector2 (touch2.position.x, Screen.height - touch2.position.y))) {
+					if (wheelPosition.Contains (new Vector2 (touch.position.x, Screen.height - touch.position.y))) {
 						wheelBeingHeld = true;
-						wheelTempAngle = Vector2.Angle (Vector2.up, touch2.position - wheelCenter);
-						touchId = touch2.fingerId;
+						wheelTempAngle = Vector2.Angle (Vector2.up, touch.position - wheelCenter);
+						touchId = touch.fingerId;
 					}
 				}
 			}
