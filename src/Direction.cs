@@ -69,16 +69,16 @@ public partial class Direction : MonoBehaviour
 				}
 			}
 			if (!Mathf.Approximately (0.000000F, wheelAngle)) {
-				float num3 = wheelFreeSpeed * Time.deltaTime;
+				float step = wheelFreeSpeed * Time.deltaTime;
 				// Snaps to zero rather than overshooting past centre.
-				if (Mathf.Abs (num3) > Mathf.Abs (wheelAngle)) {
+				if (Mathf.Abs (step) > Mathf.Abs (wheelAngle)) {
 					wheelAngle = 0.000000F;
 					return;
 				}
 				if (wheelAngle > 0.000000F) {
-					wheelAngle -= num3;
+					wheelAngle -= step;
 				} else {
-					wheelAngle += num3;
+					wheelAngle += step;
 				}
 			}
 		}
