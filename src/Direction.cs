@@ -37,15 +37,15 @@ public partial class Direction : MonoBehaviour
 					}
 				}
 			}
-			float wheelTempAngle2 = Vector2.Angle (Vector2.up, touchPosition - wheelCenter);
+			float touchAngle = Vector2.Angle (Vector2.up, touchPosition - wheelCenter);
 			// Touches within 20 pixels of the centre are ignored.
 			if (Vector2.Distance (touchPosition, wheelCenter) > 20.000000F) {
 				// Vector2.Angle is unsigned (0 to 180), so the side of the centre decides the turn
 				// direction.
 				if (touchPosition.x > wheelCenter.x) {
-					wheelAngle -= wheelTempAngle2 - wheelTempAngle;
+					wheelAngle -= touchAngle - wheelTempAngle;
 				} else {
-					wheelAngle += wheelTempAngle2 - wheelTempAngle;
+					wheelAngle += touchAngle - wheelTempAngle;
 				}
 			}
 			if (wheelAngle > maximumAngle) {
@@ -55,7 +55,7 @@ public partial class Direction : MonoBehaviour
 					wheelAngle = -maximumAngle;
 				}
 			}
-			wheelTempAngle = wheelTempAngle2;
+			wheelTempAngle = touchAngle;
 		} else {
 			foreach (Touch touch in Input.touches) {
 				if (touch.phase == TouchPhase.Began) {
