@@ -1,4 +1,4 @@
-// The start: a plain host that plays Unity's part. Each input line is a frame of touches,
+// A plain host that plays Unity's part. Each input line is a frame of touches,
 // "finger x y Phase" split by ';'; each prints GetAngle () and the turn, pivot and rect drawn.
 using System;
 using System.Linq;
